@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class quitGame : MonoBehaviour
+{
+	public void OnMouseClick()
+    {
+        Debug.Log ("Application Exited");
+        Application.Quit ();
+    }
+}
