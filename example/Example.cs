@@ -76,7 +76,6 @@ public static class Example
         }
         if (n == 3)
         {
-            Add<Text>("Message");
             Add<Collider2D>("Ground", 50, -1).size.x = 200;
             var player = Add<Collider2D>("Player").gameObject;
             player.tag = "Player";
@@ -88,7 +87,8 @@ public static class Example
             (view.player, view.offset) = (player.transform, new Vector3(3, 1, 0));
             var score = Add<Score>();
             score.sText = score.gameObject.AddComponent<Text>();
-            Trigger<pickup>("Pickup", 2).message = "Gem: +200";
+            var gem = Trigger<pickup>("Pickup", 2);
+            (gem.message, gem.iText) = ("Gem: +200", Add<Text>("Message"));
             Add<Collider2D>("Rock", 6);
             var chaser = Trigger<gameOver>("Chaser", -3);
             (chaser.moveSpeed, chaser.score) = (0.08f, score);

@@ -1,8 +1,8 @@
-// A plain stand-in for Unity's engine, from the calls of src/Assets. Engine plays the frames.
+// A plain stand-in for Unity's engine, from the calls of src/Assets.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using static System.Reflection.BindingFlags;
 
 namespace UnityEngine;
 
@@ -191,7 +191,7 @@ public static class Engine
     // Calls a live script's method by name, as Unity does.
     public static void Call(Object o, string method, params object[] args)
     {
-        var m = o.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        var m = o.GetType().GetMethod(method, Public | NonPublic | Instance);
         if (m != null && Object.all.Contains(o))
         {
             Array.Resize(ref args, m.GetParameters().Length);

@@ -1,4 +1,4 @@
-// The jobs of ../shared/jobs.md, through the example's scenes.
+// The jobs, through the example's scenes.
 using System.IO;
 using System.Linq;
 using static System.Console;
@@ -27,7 +27,7 @@ public class Jobs
         SetIn(new StringReader("toCutscene" + new string('\n', 200) + "quitGame\n\n"));
         Example.Main();
         var lines = output.ToString().Split('\n');
-        Assert.Contains("alpha 0.9;", lines[1]);
+        Assert.Contains("alpha 0.9;", lines[0]);
         Assert.StartsWith("scene 2", lines[198]);
         Assert.StartsWith("scene 1", lines[199]);
         Assert.Equal(["Application Exited", lines[199], ""], lines[200..]);
@@ -61,7 +61,7 @@ public class Jobs
         Assert.Equal(view.player.position + view.offset + new Vector3(0, 0, -1), view.transform.position);
         Assert.True(Find<AudioSource>().isPlaying);
         Assert.Null(Find<pickup>());
-        Assert.Equal("Gem: +200", Find<Text>().text);
+        Assert.Equal("Gem: +200", Object.all.OfType<Text>().Last().text);
         Assert.Equal("Score: 220", Find<Score>().sText.text);
     }
 

@@ -16,6 +16,7 @@ public class fade : MonoBehaviour
         }
 
         targetAlpha = image.color.a;
+        FadeOut ();
     }
 
 
@@ -29,7 +30,6 @@ public class fade : MonoBehaviour
             curColor.a = Mathf.Lerp (curColor.a, targetAlpha, FadeRate * Time.deltaTime);
             image.color = curColor;
         }
-        FadeOut ();
     }
 
     public void FadeOut()

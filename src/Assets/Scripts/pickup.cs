@@ -12,7 +12,10 @@ public class pickup : MonoBehaviour
     void Start ()
     {
         player = FindObjectOfType<GameObject>() as GameObject;
-        iText = FindObjectOfType<Text>() as Text;
+        if (iText == null)
+        {
+            iText = FindObjectOfType<Text>() as Text;
+        }
         score = FindObjectOfType<Score> () as Score;
     }
 

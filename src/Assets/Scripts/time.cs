@@ -13,7 +13,7 @@ public class time : MonoBehaviour
     // Update is called once per frame
     void Update ()
     {
-        timer -= 0.05f;
+        timer -= Time.deltaTime;
         if (timer <= 0)
         {
             SceneManager.LoadScene (1);
