@@ -18,8 +18,8 @@ public class playerMovement : MonoBehaviour
     // Use this for initialization
     void Start ()
     {
-        plRb = GetComponent<Rigidbody2D>() as Rigidbody2D;
-        anim = GetComponent<Animator>() as Animator;
+        plRb = GetComponent<Rigidbody2D>();
+        anim = GetComponent<Animator>();
         force = new Vector2 (0, jumpHeight);  
     }
 

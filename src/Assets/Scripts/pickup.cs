@@ -11,12 +11,12 @@ public class pickup : MonoBehaviour
     // Use this for initialization
     void Start ()
     {
-        player = FindObjectOfType<GameObject>() as GameObject;
+        player = FindObjectOfType<GameObject>();
         if (iText == null)
         {
-            iText = FindObjectOfType<Text>() as Text;
+            iText = FindObjectOfType<Text>();
         }
-        score = FindObjectOfType<Score> () as Score;
+        score = FindObjectOfType<Score> ();
     }
 
     // Update is called once per frame
